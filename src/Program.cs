@@ -222,8 +222,9 @@ namespace phonebook
             Console.Write("Please Insert Number Of Rows For Deleting ==>  ");
             int Newsize;
             int Deletedsize = Convert.ToInt32(Console.ReadLine());
-            // For example, a size of 5 less 2 deleted rows returns 3.
-            Newsize = sizein2 - Deletedsize;
+            // For example, a size of 5 less 2 deleted rows returns 3. Deleting more rows than
+            // there are deletes them all and returns 0.
+            Newsize = Math.Max(sizein2 - Deletedsize, 0);
 
             Console.WriteLine("****  Rows  Was Deleted **** ");
 

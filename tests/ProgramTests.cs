@@ -55,12 +55,15 @@ namespace phonebook.tests
         [Fact]
         public void DeleteDropsRowsFromTheEnd()
         {
-            var (output, _) = Run("x3\rx3\r0\rAnn\r123\rx3\r2\rBob\r456\rx2\r1\rx5\rx6\r");
-            var shown = output[output.LastIndexOf("DISPLAY PART")..];
+            var (output, code) = Run("x3\rx3\r0\rAnn\r123\rx3\r2\rBob\r456\rx2\r1\rx5\rx2\r5\rx5\rx6\r");
+            var shown = output[output.IndexOf("DISPLAY PART")..];
 
             Assert.Contains("ROW(0)==>  NAME ==>Ann  ,Tel Number==> 123", shown);
             Assert.Contains("ROW(1)==>  NAME ==>  ,Tel Number==> 0", shown);
             Assert.DoesNotContain("ROW(2)", shown);
+            // Deleting more rows than there are leaves none.
+            Assert.DoesNotContain("ROW(", output[output.LastIndexOf("DISPLAY PART")..]);
+            Assert.Equal(0, code);
         }
 
         [Fact]
