@@ -25,8 +25,8 @@ namespace phonebook
 
             Console.WriteLine("                    >>>>>>>>   First Step Please Create Your PHONE BOOK  <<<<<<<< ");
             Console.Write("                                Now  Type  Size Of Your Row In Phone Book===> ");
-            // This sets the starting number of rows. Each row starts with a null name and number
-            // 0.
+            // This sets the starting number of rows. Each row starts with a null name and a null
+            // number.
             int size = Convert.ToInt32(Console.ReadLine());
 
 
@@ -34,7 +34,7 @@ namespace phonebook
             string[] Name = new string[size];
             // Name and Number are parallel arrays where the same index is one row, so they must
             // always be resized together and to the same length.
-            int[] Number = new int[size];
+            string[] Number = new string[size];
 
             Console.WriteLine("                    =============>  Your Phone Book Created  <==============");
 
@@ -53,7 +53,7 @@ namespace phonebook
                     // updated along with both arrays.
                     size = addrow(size);
                     // Array.Resize keeps the existing elements, and new rows start with a null
-                    // name and number 0. Growing from 3 by 2 gives length 5, and rows 3 and 4 are
+                    // name and a null number. Growing from 3 by 2 gives length 5, and rows 3 and 4 are
                     // empty.
                     Array.Resize(ref Number, size); //detetrmine number of elements in array
                     Array.Resize(ref Name, size);
@@ -139,7 +139,7 @@ namespace phonebook
                     {
                         founded = 0;
                         Console.Write("Please Type Number For Looking in Phonebook===>  ");
-                        int telnumber = Convert.ToInt32(Console.ReadLine());
+                        string telnumber = Console.ReadLine();
 
                         for (int i = 0; i < size; i++)
                         {
@@ -175,8 +175,8 @@ namespace phonebook
                     Console.WriteLine(" ---- DISPLAY PART ----");
                     for (int i = 0; i < size; i++)
                     {
-                        // An empty row shows no name, because a null prints as empty text, and
-                        // shows number 0.
+                        // An empty row shows no name and no number, because a null prints as
+                        // empty text.
                         Console.WriteLine("{0}{1}{2}{3}{4}{5}{6}{7}", "ROW(", i, ")==> ", " NAME ==>", Name[i], " ", " ,Tel Number==> ", Number[i]);
                     }
                     displaymenu();
@@ -257,13 +257,12 @@ namespace phonebook
         //define fucntion for get number
                 
 
-        public static int getnumber()
+        public static string getnumber()
         {
 
             Console.Write("PLEASE Insert New Number= ");
-            // Convert.ToInt32 throws FormatException on text that is not a number, and
-            // OverflowException on a value outside the int range.
-            int getnewnumber = Convert.ToInt32(Console.ReadLine());
+            // The number is kept as typed, so a leading zero stays and no length overflows.
+            string getnewnumber = Console.ReadLine();
             Console.WriteLine("****  DATA WAS CHANGED **** ");
             displaymenu();
             return getnewnumber;

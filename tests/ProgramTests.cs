@@ -34,8 +34,8 @@ namespace phonebook.tests
         {
             var (output, code) = Run("x3\rx5\rx7\r");
 
-            Assert.Contains("ROW(0)==>  NAME ==>  ,Tel Number==> 0", output);
-            Assert.Contains("ROW(2)==>  NAME ==>  ,Tel Number==> 0", output);
+            Assert.Contains("ROW(0)==>  NAME ==>  ,Tel Number==> \r\n", output);
+            Assert.Contains("ROW(2)==>  NAME ==>  ,Tel Number==> \r\n", output);
             Assert.DoesNotContain("ROW(3)", output);
             Assert.Equal(0, code);
         }
@@ -47,8 +47,8 @@ namespace phonebook.tests
             var shown = output[output.LastIndexOf("DISPLAY PART")..];
 
             Assert.Contains("ROW(1)==>  NAME ==>Ann  ,Tel Number==> 123", shown);
-            Assert.Contains("ROW(2)==>  NAME ==>  ,Tel Number==> 0", shown);
-            Assert.Contains("ROW(3)==>  NAME ==>  ,Tel Number==> 0", shown);
+            Assert.Contains("ROW(2)==>  NAME ==>  ,Tel Number==> \r\n", shown);
+            Assert.Contains("ROW(3)==>  NAME ==>  ,Tel Number==> \r\n", shown);
             Assert.DoesNotContain("ROW(4)", shown);
         }
 
@@ -59,7 +59,7 @@ namespace phonebook.tests
             var shown = output[output.IndexOf("DISPLAY PART")..];
 
             Assert.Contains("ROW(0)==>  NAME ==>Ann  ,Tel Number==> 123", shown);
-            Assert.Contains("ROW(1)==>  NAME ==>  ,Tel Number==> 0", shown);
+            Assert.Contains("ROW(1)==>  NAME ==>  ,Tel Number==> \r\n", shown);
             Assert.DoesNotContain("ROW(2)", shown);
             // Deleting more rows than there are leaves none.
             Assert.DoesNotContain("ROW(", output[output.LastIndexOf("DISPLAY PART")..]);
@@ -74,7 +74,7 @@ namespace phonebook.tests
 
             Assert.Contains("ROW(1)==>  NAME ==>Ann  ,Tel Number==> 123", output);
             Assert.Contains("Wrong Size Try Again", output);
-            Assert.Contains("ROW(0)==>  NAME ==>  ,Tel Number==> 0", shown);
+            Assert.Contains("ROW(0)==>  NAME ==>  ,Tel Number==> \r\n", shown);
             Assert.Contains("ROW(1)==>  NAME ==>Bob  ,Tel Number==> 456", shown);
             Assert.DoesNotContain("ROW(2)", shown);
         }
@@ -93,11 +93,13 @@ namespace phonebook.tests
         [Fact]
         public void SearchByNumberShowsItsRow()
         {
-            var (output, _) = Run("x2\rx3\r1\rAnn\r123\rx4\r1\r123\rx4\r1\r999\rx6\r");
+            var (output, _) = Run("x2\rx3\r1\rAnn\r123\rx4\r1\r123\rx4\r1\r999\rx3\r0\rBob\r07700900123\rx4\r1\r07700900123\rx6\r");
 
             Assert.Contains("Found Number In PhoneBook", output);
             Assert.Contains("ROW(1)==>  NAME ==>Ann  ,Tel Number==> 123", output);
             Assert.Contains("Number Not Found", output);
+            // A long number with a leading zero is kept and found as typed.
+            Assert.Contains("ROW(0)==>  NAME ==>Bob  ,Tel Number==> 07700900123", output);
         }
 
         [Fact]
