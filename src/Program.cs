@@ -53,7 +53,7 @@ namespace phonebook
                     // updated along with both arrays.
                     size = addrow(size);
                     // Array.Resize keeps the existing elements, and new rows start with a null
-                    // name and a null number. Growing from 3 by 2 gives length 5, and rows 3 and 4 are
+                    // name and number. Growing from 3 by 2 gives length 5, and rows 3 and 4 are
                     // empty.
                     Array.Resize(ref Number, size); //detetrmine number of elements in array
                     Array.Resize(ref Name, size);
