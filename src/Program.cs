@@ -9,7 +9,7 @@ namespace phonebook
 
             int search = 0;
             int selectmenu = 0;
-            int selectserach = 0;
+            int selectsearch = 0;
             int founded = 0;
 
             //welcom messag
@@ -98,11 +98,11 @@ namespace phonebook
                     founded = 0;
                     Console.WriteLine("SEARCH PART");
                     Console.Write("Please select (0==> Name Or 1==> Number)  For Searching===>  ");
-                    selectserach = Convert.ToInt32(Console.ReadLine());
+                    selectsearch = Convert.ToInt32(Console.ReadLine());
 
 
 
-                    if (selectserach == 0)
+                    if (selectsearch == 0)
                     {
 
                         Console.Write("Please Type Name For Looking In Phonebook===>  ");
@@ -135,7 +135,7 @@ namespace phonebook
                         }
 
                     }
-                    else if (selectserach == 1)
+                    else if (selectsearch == 1)
                     {
                         founded = 0;
                         Console.Write("Please Type Number For Looking in Phonebook===>  ");
@@ -197,14 +197,14 @@ namespace phonebook
 
         // add ;define function to add rows
 
-        public static int addrow(int sizein1)
+        public static int addrow(int size)
         {
             Console.WriteLine("----ADD PART----");
             Console.Write("Please Insert Number Of Rows For Adding ==>  ");
             int newsize;
             int addedsize = Convert.ToInt32(Console.ReadLine());
             // For example, a size of 3 plus 2 added rows returns 5.
-            newsize = sizein1 + addedsize;
+            newsize = size + addedsize;
 
             Console.WriteLine("****  Rows  Was Added **** ");
             displaymenu();
@@ -216,7 +216,7 @@ namespace phonebook
 
         // define function for delete rows 
 
-        public static int delrow(int sizein2)
+        public static int delrow(int size)
         {
             Console.WriteLine("----DELETE PART----");
             Console.Write("Please Insert Number Of Rows For Deleting ==>  ");
@@ -224,7 +224,7 @@ namespace phonebook
             int Deletedsize = Convert.ToInt32(Console.ReadLine());
             // For example, a size of 5 less 2 deleted rows returns 3. Deleting more rows than
             // there are deletes them all and returns 0.
-            Newsize = Math.Max(sizein2 - Deletedsize, 0);
+            Newsize = Math.Max(size - Deletedsize, 0);
 
             Console.WriteLine("****  Rows  Was Deleted **** ");
 
@@ -262,10 +262,10 @@ namespace phonebook
 
             Console.Write("PLEASE Insert New Number= ");
             // The number is kept as typed, so a leading zero stays and no length overflows.
-            string getnewnumber = Console.ReadLine();
+            string newnumber = Console.ReadLine();
             Console.WriteLine("****  DATA WAS CHANGED **** ");
             displaymenu();
-            return getnewnumber;
+            return newnumber;
         }
 
 
