@@ -240,8 +240,7 @@ namespace phonebook
 
             Console.WriteLine(" ---- CHANGE PART ---- ");
             Console.Write("Please Select Row For Change =  ");
-            int rows = Convert.ToInt32(Console.ReadLine());
-            return rows;
+            return Convert.ToInt32(Console.ReadLine());
         }
 
         //define fucntion for get name
@@ -250,8 +249,7 @@ namespace phonebook
         {
 
             Console.Write("PLEASE Insert New Name= ");
-           string getnewname = Console.ReadLine();
-            return getnewname;
+            return Console.ReadLine();
         }
 
         //define fucntion for get number
